@@ -1,0 +1,230 @@
+namespace TeaRoomMVVM.DataAccess
+{
+    using System;
+    using DbLinq.Data.Linq;
+    using System.Data.Linq.Mapping;
+    using System.Diagnostics;
+    using System.Data;
+    using System.ComponentModel;
+    
+    /// <summary>
+    /// One row per menu item per account. The primary key is the pair AccountID and SortIMenTID, so
+    /// the same item cannot appear twice on one account.
+    /// </summary>
+    [TableAttribute(Name="TEAROOM.ORDERS")]
+    public class Orders : INotifyPropertyChanged
+    {
+		
+		private event PropertyChangedEventHandler _PropertyChanged;
+		
+		private decimal _accountID;
+		
+		private decimal _cost;
+		
+		private decimal _count;
+		
+		private decimal _sortImEnTid;
+		
+		private EntityRef<Accounts> _accounts;
+		
+		private EntityRef<Sortiment> _sortImEnT;
+
+		public event PropertyChangedEventHandler PropertyChanged
+		{
+			add
+			{
+				PropertyChangedEventHandler handler = this._PropertyChanged;
+			PropertyChangedEventHandler handler2;
+			do
+			{
+				handler2 = handler;
+				PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)System.Delegate.Combine(handler2, value);
+				handler = System.Threading.Interlocked.CompareExchange(ref this._PropertyChanged, handler3, handler2);
+			}
+			while ((handler != handler2));
+		}
+		remove
+		{
+				PropertyChangedEventHandler handler = this._PropertyChanged;
+			PropertyChangedEventHandler handler2;
+			do
+			{
+				handler2 = handler;
+				PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)System.Delegate.Remove(handler2, value);
+				handler = System.Threading.Interlocked.CompareExchange(ref this._PropertyChanged, handler3, handler2);
+			}
+			while ((handler != handler2));
+		}
+	}
+	
+	protected virtual void OnPropertyChanged(string propertyName)
+	{
+			if ((this._PropertyChanged != null))
+			{
+				this._PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		/// <summary>
+		/// Half of the composite key, together with SortIMenTID.
+		/// </summary>
+		[DebuggerNonUserCode()]
+		[Column(Storage="_accountID", Name="ACCOUNT_ID", DbType="NUMBER", IsPrimaryKey=true, CanBeNull=false)]
+		public decimal AccountID
+		{
+			get
+			{
+				return this._accountID;
+			}
+			set
+			{
+				if ((value != this._accountID))
+				{
+					this._accountID = value;
+					this.OnPropertyChanged("AccountID");
+				}
+			}
+		}
+		
+		[DebuggerNonUserCode()]
+		[Column(Storage="_cost", Name="COST", DbType="NUMBER", CanBeNull=false)]
+		public decimal Cost
+		{
+			get
+			{
+				return this._cost;
+			}
+			set
+			{
+				if ((value != this._cost))
+				{
+					this._cost = value;
+					this.OnPropertyChanged("Cost");
+				}
+			}
+		}
+		
+		[DebuggerNonUserCode()]
+		[Column(Storage="_count", Name="COUNT", DbType="NUMBER", CanBeNull=false)]
+		public decimal Count
+		{
+			get
+			{
+				return this._count;
+			}
+			set
+			{
+				if ((value != this._count))
+				{
+					this._count = value;
+					this.OnPropertyChanged("Count");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Other half of the key. The same item within one account shares this key.
+		/// </summary>
+		[DebuggerNonUserCode()]
+		[Column(Storage="_sortImEnTid", Name="SORTIMENT_ID", DbType="NUMBER", IsPrimaryKey=true, CanBeNull=false)]
+		public decimal SortIMenTID
+		{
+			get
+			{
+				return this._sortImEnTid;
+			}
+			set
+			{
+				if ((value != this._sortImEnTid))
+				{
+					this._sortImEnTid = value;
+					this.OnPropertyChanged("SortIMenTID");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Child end of ACCOUNTS_ORDERS. Reassigning moves the order between accounts' Orders sets.
+		/// </summary>
+		[DebuggerNonUserCode()]
+		[Association(Storage="_accounts", ThisKey="AccountID", Name="ACCOUNTS_ORDERS", IsForeignKey=true)]
+		public Accounts Accounts
+		{
+			get
+			{
+				return this._accounts.Entity;
+			}
+			set
+			{
+				if ((value != this._accounts.Entity))
+				{
+					if ((this._accounts.Entity != null))
+					{
+						Accounts previousAccounts = this._accounts.Entity;
+						// Cleared before Remove, so the account's detach callback setting this to
+						// null is a no-op.
+						this._accounts.Entity = null;
+						previousAccounts.Orders.Remove(this);
+					}
+					this._accounts.Entity = value;
+					if ((value != null))
+					{
+						value.Orders.Add(this);
+						// Copies the account's current key. For an account not yet inserted, that
+						// is still 0.
+						_accountID = value.AccountID;
+					}
+					else
+					{
+						// A cleared reference leaves AccountID at 0, since the column cannot be
+						// null.
+						_accountID = default(decimal);
+					}
+				}
+			}
+		}
+		
+		[DebuggerNonUserCode()]
+		[Association(Storage="_sortImEnT", ThisKey="SortIMenTID", Name="SORTIMENT_ORDERS", IsForeignKey=true)]
+		public Sortiment SortIMenT
+		{
+			get
+			{
+				return this._sortImEnT.Entity;
+			}
+			set
+			{
+				if ((value != this._sortImEnT.Entity))
+				{
+					if ((this._sortImEnT.Entity != null))
+					{
+						Sortiment previousSortiment = this._sortImEnT.Entity;
+						this._sortImEnT.Entity = null;
+						previousSortiment.Orders.Remove(this);
+					}
+					this._sortImEnT.Entity = value;
+					if ((value != null))
+					{
+						value.Orders.Add(this);
+						// Copied at assignment time. Later key changes on the item are not carried
+						// over.
+						_sortImEnTid = value.SortIMenTID;
+					}
+					else
+					{
+						_sortImEnTid = default(decimal);
+					}
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Only holds references to parents, so there are no child sets to set up.
+		/// </summary>
+		public Orders()
+		{
+			this._accounts = Activator.CreateInstance<EntityRef<Accounts>>();
+			this._sortImEnT = Activator.CreateInstance<EntityRef<Sortiment>>();
+		}
+    }
+}
