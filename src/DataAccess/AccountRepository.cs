@@ -5,6 +5,7 @@ using TeaRoomMVVM.Models;
 using System.Data.Common;
 using Oracle.ManagedDataAccess.Client;
 using System.Data;
+using System.Linq.Expressions;
 
 namespace TeaRoomMVVM.DataAccess
 {
@@ -212,6 +213,44 @@ namespace TeaRoomMVVM.DataAccess
                         cmd.Parameters.Add(new OracleParameter("key2",currentOrder.SortIMenTID));
                         cmd.ExecuteNonQuery();
                     }
+                }
+                catch (OracleException ex)
+                {
+                    throw new Exception(ex.Message);
+                }
+            }
+        }
+        /// <summary>
+        /// Метод используется для получения истории заказов всех закрытых аккаунтов, начиная с последнего
+        /// </summary>
+        /// <returns></returns>
+        public IEnumerable<HistoryModel> GetHistory()
+        {
+            return getHistory(a => a.DateClose.HasValue);
+        }
+        /// <summary>
+        /// Метод используется для получения истории заказов закрытого аккаунта
+        /// </summary>
+        /// <param name="account">закрытый аккаунт, ищется в базе по id</param>
+        /// <returns></returns>
+        public IEnumerable<HistoryModel> GetHistory(AccountModel account)
+        {
+            return getHistory(a => a.AccountID == account.Id && a.DateClose.HasValue);
+        }
+
+        private IEnumerable<HistoryModel> getHistory(Expression<Func<Accounts, bool>> closedAccounts)
+        {
+            using (TeaRoomContext context = TeaRoomContextHelper.CreateDataContext())
+            {
+                try
+                {
+                    var history = from a in context.Accounts.Where(closedAccounts)
+                                  join o in context.Orders on a.AccountID equals o.AccountID
+                                  join s in context.SortIMenT on o.SortIMenTID equals s.SortIMenTID
+                                  join u in context.Users on a.UserID equals u.UserID
+                                  orderby a.DateClose descending
+                                  select HistoryModel.CreateTable(a.DateClose.Value, s.Name, o.Cost, o.Count, u.Login);
+                    return history.ToList();
                 }
                 catch (OracleException ex)
                 {

@@ -5,6 +5,7 @@ using System.Collections;
 using System.Windows.Input;
 using TeaRoomMVVM.DataAccess;
 using TeaRoomMVVM.Models;
+using TableStatus = TeaRoomMVVM.Models.TableStatus;
 using System.Collections.ObjectModel;
 using TeaRoomMVVM.Commands;
 using TeaRoomMVVM.Messages;

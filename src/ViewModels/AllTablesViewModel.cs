@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using TeaRoomMVVM.DataAccess;
 using TeaRoomMVVM.Models;
+using TableStatus = TeaRoomMVVM.Models.TableStatus;
 using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using TeaRoomMVVM.Messages;
@@ -52,7 +53,7 @@ namespace TeaRoomMVVM.ViewModels
             {
                 return _selectedTable;
             }
-            private set
+            set
             {
                 if (value == _selectedTable)
                     return;
@@ -86,8 +87,8 @@ namespace TeaRoomMVVM.ViewModels
         [MediatorMessageSink("StatusChangedTableModel", ParameterType = typeof(TableStatus))]
         public void UpdateStatusTableModel(TableStatus status)
         {
-            // SelectedTable has only a private setter and nothing in this class assigns it, so
-            // this update applies only if it has been set.
+            // SelectedTable is set by the tables view; with no table selected there is nothing to
+            // update.
             if(SelectedTable != null) { 
                 // Assigning Status through TableViewModel also saves it via the repository and
                 // refreshes the colour.

@@ -61,7 +61,7 @@ namespace TeaRoomMVVM.ViewModels
             {
                 return _selectedTea;
             }
-            private set
+            set
             {
                 if (value == _selectedTea)
                     return;
@@ -101,7 +101,7 @@ namespace TeaRoomMVVM.ViewModels
             {
                 return _filterType;
             }
-            private set
+            set
             {
                 // The filter is reapplied before the change is announced, so bindings read the
                 // catalogue that matches the new value.
@@ -125,7 +125,7 @@ namespace TeaRoomMVVM.ViewModels
             {
                 return _filterCountry;
             }
-            private set
+            set
             {
                 if (value == _filterCountry)
                     return;

@@ -1,6 +1,7 @@
 using System;
 using TeaRoomMVVM.DataAccess;
 using TeaRoomMVVM.Models;
+using TableStatus = TeaRoomMVVM.Models.TableStatus;
 using System.Windows.Forms;
 using TeaRoomMVVM.Messages;
 
