@@ -80,7 +80,7 @@ namespace DbLinq.Data.Linq
             return execute(transaction =>
             {
                 var rows = new List<TEntity>();
-                using (var reader = command(sql, new string[0], new object[0], transaction).ExecuteReader())
+                using (var reader = command(sql, null, new object[0], transaction).ExecuteReader())
                 {
                     while (reader.Read())
                     {
@@ -101,7 +101,6 @@ namespace DbLinq.Data.Linq
         {
             var table = EntityTable.For(entity.GetType());
             var keys = table.Keys.ToList();
-            var others = table.Columns.Except(keys).ToList();
             switch (change)
             {
                 case Change.Insert:
@@ -122,6 +121,7 @@ namespace DbLinq.Data.Linq
                             keys.Select(c => c.GetValue(entity)).ToArray(), transaction).ExecuteNonQuery();
                     break;
                 case Change.Update:
+                    var others = table.Columns.Except(keys).ToList();
                     var set = string.Join(", ", others.Select((c, i) => c.Attribute.Name + " = " + _vendor.GetParameterName("p" + i)));
                     command("UPDATE " + table.Name + " SET " + set + " WHERE " + where(keys, others.Count), null,
                             others.Concat(keys).Select(c => c.GetValue(entity)).ToArray(), transaction).ExecuteNonQuery();

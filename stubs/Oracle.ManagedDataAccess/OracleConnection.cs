@@ -87,13 +87,11 @@ namespace Oracle.ManagedDataAccess.Client
             var builder = new NpgsqlConnectionStringBuilder
             {
                 Host = hostPort[0],
-                Port = hostPort.Length > 1 ? int.Parse(hostPort[1]) : 1521,
-                Database = source.Length > 1 ? source[1] : "XE",
-                Username = (string)oracle["User ID"]
+                Port = int.Parse(hostPort[1]),
+                Database = source[1],
+                Username = (string)oracle["User ID"],
+                Password = (string)oracle["Password"]
             };
-            object password;
-            if (oracle.TryGetValue("Password", out password))
-                builder.Password = (string)password;
             return builder.ConnectionString;
         }
     }
