@@ -99,7 +99,7 @@ namespace TeaRoomMVVM.DataAccess
                         cmd.Parameters.Add(new OracleParameter("keyValue", account.Id));
                         cmd.ExecuteNonQuery();
                     }
-                    AccountClosed(this, new AccountChangedEventArgs(account));
+                    AccountClosed?.Invoke(this, new AccountChangedEventArgs(account));
                 }
                 catch (OracleException ex)
                 {
@@ -158,7 +158,7 @@ namespace TeaRoomMVVM.DataAccess
                     context.Orders.InsertOnSubmit(order);
                     context.SubmitChanges();
 
-                    OrderAdded(this,new OrderTeaChangedEventArgs(OrderTeaModel.CreateOrder((decimal)order.AccountID, (decimal)order.SortIMenTID, (decimal)order.Cost, (decimal)order.Count, currentSortiment.Name)));
+                    OrderAdded?.Invoke(this,new OrderTeaChangedEventArgs(OrderTeaModel.CreateOrder((decimal)order.AccountID, (decimal)order.SortIMenTID, (decimal)order.Cost, (decimal)order.Count, currentSortiment.Name)));
 
                     
                     
@@ -181,7 +181,7 @@ namespace TeaRoomMVVM.DataAccess
                 {
                     context.Orders.DeleteAllOnSubmit(context.Orders.Where(o => o.SortIMenTID == order.IdSortiment && o.AccountID == order.IdAccount));
                     context.SubmitChanges();
-                    OrderDeleted(this, new OrderChangedEventArgs(order));
+                    OrderDeleted?.Invoke(this, new OrderChangedEventArgs(order));
    
                 }
                 catch (OracleException ex)

@@ -249,9 +249,7 @@ namespace TeaRoomMVVM.DataAccess
 
                     _teaCatalog.Add(insertedTea);
 
-                    // Raising the event with no subscriber throws NullReferenceException after the
-                    // rows are already committed and the catalogue already updated.
-                    TeaAdded(this, new TeaChangedEventArgs(insertedTea));
+                    TeaAdded?.Invoke(this, new TeaChangedEventArgs(insertedTea));
                 }
                 catch (OracleException e)
                 {
@@ -285,6 +283,7 @@ namespace TeaRoomMVVM.DataAccess
                     // The two updates run on one connection without a transaction; if the second
                     // fails, the tea row keeps its new values.
                     command.ExecuteNonQuery();
+                    command.Dispose();
                     command = connection.CreateCommand();
                     command.CommandType = System.Data.CommandType.Text;
                     // Sortiment rows are matched by tea_id rather than sortiment id, so every
@@ -294,12 +293,13 @@ namespace TeaRoomMVVM.DataAccess
                     command.Parameters.Add(new OracleParameter("param2", tea.Cost));
                     command.Parameters.Add(new OracleParameter("keyValue", tea.IdTea));
                     command.ExecuteNonQuery();
+                    command.Dispose();
                     connection.Close();
 
                     // The in-memory catalogue is not touched here; listeners receive the caller's
                     // instance, so the list stays current only if that instance is the one it
                     // already holds.
-                    TeaUpdated(this, new TeaChangedEventArgs(tea));
+                    TeaUpdated?.Invoke(this, new TeaChangedEventArgs(tea));
                 }
                 catch (Exception)
                 {
@@ -324,7 +324,7 @@ namespace TeaRoomMVVM.DataAccess
                     // instance with the same ids, the database rows are deleted but the catalogue
                     // entry stays.
                     _teaCatalog.Remove(tea);
-                    TeaDeleted(this, new TeaChangedEventArgs(tea));
+                    TeaDeleted?.Invoke(this, new TeaChangedEventArgs(tea));
                 }
                 catch (OracleException e)
                 {

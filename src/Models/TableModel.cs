@@ -39,11 +39,14 @@ namespace TeaRoomMVVM.Models
         private static TableStatus stringToTableStatus(string status)
         {
             TableStatus tableStatus = TableStatus.closed;
-            // Parsing is case-sensitive. Text that does not parse, including null, yields
-            // default(TableStatus), because TryParse overwrites the out variable.
+            // Parsing is case-sensitive. Text that does not parse, including null, yields closed.
             if (Enum.TryParse<TableStatus>(status, out tableStatus))
             {
                 Enum.Parse(typeof(TableStatus), status);
+            }
+            else
+            {
+                tableStatus = TableStatus.closed;
             }
 
             return tableStatus;

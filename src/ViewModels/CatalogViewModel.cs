@@ -265,14 +265,15 @@ namespace TeaRoomMVVM.ViewModels
         private void OnTeaAddedToRepository(object sender, TeaChangedEventArgs e)
         {
             TeaViewModel teaVM = new TeaViewModel(e.ChangedTea, _teaRepository);
-            // The add, sort and selection steps act on a collection that applyFilter then
-            // replaces, so the shown list is the filtered repository data.
+            // The add and sort steps act on a collection that applyFilter then replaces, so the
+            // shown list is the filtered repository data; the details switch to the stored tea.
             TeaCatalog.Add(teaVM);
             TeaCatalog = new ObservableCollection<TeaViewModel>(from c in TeaCatalog
                                                                 orderby c.Name
                                                                 select c);
             teaVM.IsSelected = true;
             applyFilter();
+            SelectedTea = teaVM;
             OnPropertyChanged("TeaCatalog");
             System.Windows.Forms.MessageBox.Show("Sortiment byl zařazen do katalogu." + Environment.NewLine + "Sortiment: " + e.ChangedTea.Name + Environment.NewLine,
                                         "Úspěšné přidání sortminetu",

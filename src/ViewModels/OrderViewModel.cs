@@ -153,8 +153,7 @@ namespace TeaRoomMVVM.ViewModels
         {
             get
             {
-                // Deletion is enabled only while the row is not selected.
-                return !IsSelected;
+                return IsSelected;
             }
         }
 

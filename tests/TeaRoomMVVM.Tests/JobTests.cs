@@ -91,6 +91,9 @@ namespace TeaRoomMVVM.Tests
             _accounts.DeleteOrder(sencha);
             Assert.Same(sencha, deleted);
             Assert.Equal(Database.SortimentId("Assam"), _accounts.GetOrders(account.Id).Single().IdSortiment);
+
+            new AccountRepository().DeleteOrder(orders[0]);
+            Assert.Empty(_accounts.GetOrders(account.Id));
         }
 
         [Fact]
@@ -99,7 +102,6 @@ namespace TeaRoomMVVM.Tests
             var userId = Database.UserId("obsluha");
             var older = _accounts.CreateNewAccount(Database.NewTable(Database.UniqueName()), userId);
             Database.AddOrder(older.Id, "Assam", 1);
-            _accounts.AccountClosed += (s, e) => { };
             _accounts.CloseAccount(older);
             var history = new HistoryViewModel(_accounts);
             _accounts.AccountClosed += (s, e) => history.Mediator.NotifyColleagues(MediatorMessages.ClosedAccountModel, e.ChangedAccount);

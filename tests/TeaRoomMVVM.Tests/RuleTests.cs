@@ -22,7 +22,7 @@ namespace TeaRoomMVVM.Tests
         [Theory]
         [InlineData("0", TableStatus.open)]
         [InlineData("1", TableStatus.closed)]
-        [InlineData("neznámý", TableStatus.open)]
+        [InlineData("neznámý", TableStatus.closed)]
         public void TableStatusIsReadFromItsText(string status, TableStatus expected)
         {
             Assert.Equal(expected, TableModel.CreateTable(1, "Stůl", status).Status);
