@@ -123,7 +123,7 @@ namespace TeaRoomMVVM.DataAccess
                     var orders = context.Orders.Where(o => o.AccountID == account_id);
                     foreach (var order in orders)
                     {
-                        list.Add(OrderModel.CreateOrder((decimal)order.AccountID, (decimal)order.SortIMenTID, (decimal)order.Cost, (decimal)order.Count));
+                        list.Add(OrderModel.CreateOrder((decimal)order.AccountID, (decimal)order.SortimentID, (decimal)order.Cost, (decimal)order.Count));
                   }
                     return list;
                 }
@@ -145,7 +145,7 @@ namespace TeaRoomMVVM.DataAccess
             {
                 try
                 {
-                    var currentSortiment = context.SortIMenT.Where(s => s.SortIMenTID == sortiment.IdSortiment).FirstOrDefault();//Нахождение товара, выбранного пользователем
+                    var currentSortiment = context.Sortiment.Where(s => s.SortimentID == sortiment.IdSortiment).FirstOrDefault();//Нахождение товара, выбранного пользователем
                     if (currentSortiment == null)
                         return;
 
@@ -154,11 +154,11 @@ namespace TeaRoomMVVM.DataAccess
                         return;
 
 
-                    var order = new Orders { AccountID = account.Id, SortIMenTID = sortiment.IdSortiment, Cost = cost, Count = 1 };//создание заказа
+                    var order = new Orders { AccountID = account.Id, SortimentID = sortiment.IdSortiment, Cost = cost, Count = 1 };//создание заказа
                     context.Orders.InsertOnSubmit(order);
                     context.SubmitChanges();
 
-                    OrderAdded?.Invoke(this,new OrderTeaChangedEventArgs(OrderTeaModel.CreateOrder((decimal)order.AccountID, (decimal)order.SortIMenTID, (decimal)order.Cost, (decimal)order.Count, currentSortiment.Name)));
+                    OrderAdded?.Invoke(this,new OrderTeaChangedEventArgs(OrderTeaModel.CreateOrder((decimal)order.AccountID, (decimal)order.SortimentID, (decimal)order.Cost, (decimal)order.Count, currentSortiment.Name)));
 
                     
                     
@@ -179,7 +179,7 @@ namespace TeaRoomMVVM.DataAccess
             {
                 try
                 {
-                    context.Orders.DeleteAllOnSubmit(context.Orders.Where(o => o.SortIMenTID == order.IdSortiment && o.AccountID == order.IdAccount));
+                    context.Orders.DeleteAllOnSubmit(context.Orders.Where(o => o.SortimentID == order.IdSortiment && o.AccountID == order.IdAccount));
                     context.SubmitChanges();
                     OrderDeleted?.Invoke(this, new OrderChangedEventArgs(order));
    
@@ -200,7 +200,7 @@ namespace TeaRoomMVVM.DataAccess
             {
                 try
                 {
-                    var currentOrder = context.Orders.Where(o => o.AccountID == order.IdAccount && o.SortIMenTID == order.IdSortiment).Single();//поиск заказа для аккаунта и сорта чая
+                    var currentOrder = context.Orders.Where(o => o.AccountID == order.IdAccount && o.SortimentID == order.IdSortiment).Single();//поиск заказа для аккаунта и сорта чая
                     var connection = TeaRoomContextHelper.GetConnection();
                     using (connection)
                     {
@@ -210,7 +210,7 @@ namespace TeaRoomMVVM.DataAccess
                         cmd.CommandText = "update orders set count = :param1 where account_id = :key1 and sortiment_id = :key2";
                         cmd.Parameters.Add(new OracleParameter("param1",order.Quantity));
                         cmd.Parameters.Add(new OracleParameter("key1",currentOrder.AccountID));
-                        cmd.Parameters.Add(new OracleParameter("key2",currentOrder.SortIMenTID));
+                        cmd.Parameters.Add(new OracleParameter("key2",currentOrder.SortimentID));
                         cmd.ExecuteNonQuery();
                     }
                 }
@@ -246,7 +246,7 @@ namespace TeaRoomMVVM.DataAccess
                 {
                     var history = from a in context.Accounts.Where(closedAccounts)
                                   join o in context.Orders on a.AccountID equals o.AccountID
-                                  join s in context.SortIMenT on o.SortIMenTID equals s.SortIMenTID
+                                  join s in context.Sortiment on o.SortimentID equals s.SortimentID
                                   join u in context.Users on a.UserID equals u.UserID
                                   orderby a.DateClose descending
                                   select HistoryModel.CreateTable(a.DateClose.Value, s.Name, o.Cost, o.Count, u.Login);
@@ -270,7 +270,7 @@ namespace TeaRoomMVVM.DataAccess
             {
                 try
                 {
-                    var user = context.Users.Where(u => u.Login == login && u.HeSlO == password).FirstOrDefault();
+                    var user = context.Users.Where(u => u.Login == login && u.Heslo == password).FirstOrDefault();
                     if (user != null)
                     {
                         return UserModel.CreateTable(user.UserID, user.FirstName, user.Surname, user.Login, user.Role);

@@ -25,11 +25,11 @@ namespace TeaRoomMVVM.DataAccess
 		
 		private Nullable<decimal> _parentCategoryID;
 		
-		private EntitySet<Sortiment> _sortImEnT;
+		private EntitySet<Sortiment> _sortiment;
 		
-		private EntitySet<Category> _categoryIdcAtegory;
+		private EntitySet<Category> _categoryIDCategory;
 		
-		private EntityRef<Category> _parentCategoryIdcAtegory;
+		private EntityRef<Category> _parentCategoryIDCategory;
 
 		public event PropertyChangedEventHandler PropertyChanged
 		{
@@ -128,16 +128,16 @@ namespace TeaRoomMVVM.DataAccess
 		}
 		
 		[DebuggerNonUserCode()]
-		[Association(Storage="_sortImEnT", OtherKey="CategoryID", Name="CATEGORY_SORTIMENT")]
-		public EntitySet<Sortiment> SortIMenT
+		[Association(Storage="_sortiment", OtherKey="CategoryID", Name="CATEGORY_SORTIMENT")]
+		public EntitySet<Sortiment> Sortiment
 		{
 			get
 			{
-				return this._sortImEnT;
+				return this._sortiment;
 			}
 			set
 			{
-				this._sortImEnT = value;
+				this._sortiment = value;
 			}
 		}
 		
@@ -145,16 +145,16 @@ namespace TeaRoomMVVM.DataAccess
 		/// Children: categories whose ParentCategoryID equals this CategoryID.
 		/// </summary>
 		[DebuggerNonUserCode()]
-		[Association(Storage="_categoryIdcAtegory", OtherKey="ParentCategoryID", Name="SUB_CATEGORY")]
+		[Association(Storage="_categoryIDCategory", OtherKey="ParentCategoryID", Name="SUB_CATEGORY")]
 		public EntitySet<Category> CategoryIDCategory
 		{
 			get
 			{
-				return this._categoryIdcAtegory;
+				return this._categoryIDCategory;
 			}
 			set
 			{
-				this._categoryIdcAtegory = value;
+				this._categoryIDCategory = value;
 			}
 		}
 		
@@ -163,26 +163,26 @@ namespace TeaRoomMVVM.DataAccess
 		/// parents' child sets.
 		/// </summary>
 		[DebuggerNonUserCode()]
-		[Association(Storage="_parentCategoryIdcAtegory", ThisKey="ParentCategoryID", Name="SUB_CATEGORY", IsForeignKey=true)]
+		[Association(Storage="_parentCategoryIDCategory", ThisKey="ParentCategoryID", Name="SUB_CATEGORY", IsForeignKey=true)]
 		public Category ParentCategoryIDCategory
 		{
 			get
 			{
-				return this._parentCategoryIdcAtegory.Entity;
+				return this._parentCategoryIDCategory.Entity;
 			}
 			set
 			{
-				if ((value != this._parentCategoryIdcAtegory.Entity))
+				if ((value != this._parentCategoryIDCategory.Entity))
 				{
-					if ((this._parentCategoryIdcAtegory.Entity != null))
+					if ((this._parentCategoryIDCategory.Entity != null))
 					{
-						Category previousCategory = this._parentCategoryIdcAtegory.Entity;
+						Category previousCategory = this._parentCategoryIDCategory.Entity;
 						// Cleared first, so the detach callback's null assignment finds nothing to
 						// change.
-						this._parentCategoryIdcAtegory.Entity = null;
+						this._parentCategoryIDCategory.Entity = null;
 						previousCategory.CategoryIDCategory.Remove(this);
 					}
-					this._parentCategoryIdcAtegory.Entity = value;
+					this._parentCategoryIDCategory.Entity = value;
 					if ((value != null))
 					{
 						value.CategoryIDCategory.Add(this);
@@ -199,12 +199,12 @@ namespace TeaRoomMVVM.DataAccess
 			}
 		}
 		
-		private void SortIMenT_Attach(Sortiment entity)
+		private void Sortiment_Attach(Sortiment entity)
 		{
 			entity.Category = this;
 		}
 		
-		private void SortIMenT_Detach(Sortiment entity)
+		private void Sortiment_Detach(Sortiment entity)
 		{
 			entity.Category = null;
 		}
@@ -226,9 +226,9 @@ namespace TeaRoomMVVM.DataAccess
 		{
 			// Both sets get callbacks so items and children keep their Category and parent
 			// references in step.
-			this._sortImEnT = new EntitySet<Sortiment>(new Action<Sortiment>(this.SortIMenT_Attach), new Action<Sortiment>(this.SortIMenT_Detach));
-			this._categoryIdcAtegory = new EntitySet<Category>(new Action<Category>(this.CategoryIDCategory_Attach), new Action<Category>(this.CategoryIDCategory_Detach));
-			this._parentCategoryIdcAtegory = Activator.CreateInstance<EntityRef<Category>>();
+			this._sortiment = new EntitySet<Sortiment>(new Action<Sortiment>(this.Sortiment_Attach), new Action<Sortiment>(this.Sortiment_Detach));
+			this._categoryIDCategory = new EntitySet<Category>(new Action<Category>(this.CategoryIDCategory_Attach), new Action<Category>(this.CategoryIDCategory_Detach));
+			this._parentCategoryIDCategory = Activator.CreateInstance<EntityRef<Category>>();
 		}
     }
 }

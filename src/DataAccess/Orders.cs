@@ -8,7 +8,7 @@ namespace TeaRoomMVVM.DataAccess
     using System.ComponentModel;
     
     /// <summary>
-    /// One row per menu item per account. The primary key is the pair AccountID and SortIMenTID, so
+    /// One row per menu item per account. The primary key is the pair AccountID and SortimentID, so
     /// the same item cannot appear twice on one account.
     /// </summary>
     [TableAttribute(Name="TEAROOM.ORDERS")]
@@ -23,11 +23,11 @@ namespace TeaRoomMVVM.DataAccess
 		
 		private decimal _count;
 		
-		private decimal _sortImEnTid;
+		private decimal _sortimentID;
 		
 		private EntityRef<Accounts> _accounts;
 		
-		private EntityRef<Sortiment> _sortImEnT;
+		private EntityRef<Sortiment> _sortiment;
 
 		public event PropertyChangedEventHandler PropertyChanged
 		{
@@ -66,7 +66,7 @@ namespace TeaRoomMVVM.DataAccess
 		}
 		
 		/// <summary>
-		/// Half of the composite key, together with SortIMenTID.
+		/// Half of the composite key, together with SortimentID.
 		/// </summary>
 		[DebuggerNonUserCode()]
 		[Column(Storage="_accountID", Name="ACCOUNT_ID", DbType="NUMBER", IsPrimaryKey=true, CanBeNull=false)]
@@ -126,19 +126,19 @@ namespace TeaRoomMVVM.DataAccess
 		/// Other half of the key. The same item within one account shares this key.
 		/// </summary>
 		[DebuggerNonUserCode()]
-		[Column(Storage="_sortImEnTid", Name="SORTIMENT_ID", DbType="NUMBER", IsPrimaryKey=true, CanBeNull=false)]
-		public decimal SortIMenTID
+		[Column(Storage="_sortimentID", Name="SORTIMENT_ID", DbType="NUMBER", IsPrimaryKey=true, CanBeNull=false)]
+		public decimal SortimentID
 		{
 			get
 			{
-				return this._sortImEnTid;
+				return this._sortimentID;
 			}
 			set
 			{
-				if ((value != this._sortImEnTid))
+				if ((value != this._sortimentID))
 				{
-					this._sortImEnTid = value;
-					this.OnPropertyChanged("SortIMenTID");
+					this._sortimentID = value;
+					this.OnPropertyChanged("SortimentID");
 				}
 			}
 		}
@@ -185,34 +185,34 @@ namespace TeaRoomMVVM.DataAccess
 		}
 		
 		[DebuggerNonUserCode()]
-		[Association(Storage="_sortImEnT", ThisKey="SortIMenTID", Name="SORTIMENT_ORDERS", IsForeignKey=true)]
-		public Sortiment SortIMenT
+		[Association(Storage="_sortiment", ThisKey="SortimentID", Name="SORTIMENT_ORDERS", IsForeignKey=true)]
+		public Sortiment Sortiment
 		{
 			get
 			{
-				return this._sortImEnT.Entity;
+				return this._sortiment.Entity;
 			}
 			set
 			{
-				if ((value != this._sortImEnT.Entity))
+				if ((value != this._sortiment.Entity))
 				{
-					if ((this._sortImEnT.Entity != null))
+					if ((this._sortiment.Entity != null))
 					{
-						Sortiment previousSortiment = this._sortImEnT.Entity;
-						this._sortImEnT.Entity = null;
+						Sortiment previousSortiment = this._sortiment.Entity;
+						this._sortiment.Entity = null;
 						previousSortiment.Orders.Remove(this);
 					}
-					this._sortImEnT.Entity = value;
+					this._sortiment.Entity = value;
 					if ((value != null))
 					{
 						value.Orders.Add(this);
 						// Copied at assignment time. Later key changes on the item are not carried
 						// over.
-						_sortImEnTid = value.SortIMenTID;
+						_sortimentID = value.SortimentID;
 					}
 					else
 					{
-						_sortImEnTid = default(decimal);
+						_sortimentID = default(decimal);
 					}
 				}
 			}
@@ -224,7 +224,7 @@ namespace TeaRoomMVVM.DataAccess
 		public Orders()
 		{
 			this._accounts = Activator.CreateInstance<EntityRef<Accounts>>();
-			this._sortImEnT = Activator.CreateInstance<EntityRef<Sortiment>>();
+			this._sortiment = Activator.CreateInstance<EntityRef<Sortiment>>();
 		}
     }
 }

@@ -40,16 +40,16 @@ namespace TeaRoomMVVM.DataAccess
 	        {
 	            try
 	            {
-	                var team = (from s in ctx.SortIMenT
+	                var team = (from s in ctx.Sortiment
 	                    join t in ctx.Tea on s.TeaID equals t.TeaID
 	                    where s.TeaID == tea_id
 	                    select new
 	                    {
-	                        s.SortIMenTID,
+	                        s.SortimentID,
 	                        t.TeaID,
 	                        s.Name,
 	                        t.TYP,
-	                        t.ZEmE,
+	                        t.Zeme,
 	                        t.FullDescription,
 	                        t.Image,
 	                        s.Cost,
@@ -57,7 +57,7 @@ namespace TeaRoomMVVM.DataAccess
 
 	                // A null cost becomes zero in the model.
 	                return team != null
-	                    ? TeaModel.CreateTea((decimal) team.SortIMenTID, (decimal) team.TeaID, team.Name, team.TYP, team.ZEmE,
+	                    ? TeaModel.CreateTea((decimal) team.SortimentID, (decimal) team.TeaID, team.Name, team.TYP, team.Zeme,
 	                        team.FullDescription, TeaModel.ImageConvert(team.Image),
 	                        team.Cost.GetValueOrDefault())
 	                    : null;
@@ -130,16 +130,16 @@ namespace TeaRoomMVVM.DataAccess
                     // Inner join, so a tea with no sortiment row, or a sortiment row with no tea,
                     // is left out of the catalogue; the catalogue is ordered by name only at load,
                     // and later inserts are appended at the end.
-                    var catalog = from s in ctx.SortIMenT
+                    var catalog = from s in ctx.Sortiment
                         join t in ctx.Tea on s.TeaID equals t.TeaID
                         orderby s.Name
                         select new
                         {
-                            s.SortIMenTID,
+                            s.SortimentID,
                             t.TeaID,
                             s.Name,
                             t.TYP,
-                            t.ZEmE,
+                            t.Zeme,
                             t.FullDescription,
                             t.Image,
                             s.Cost,
@@ -147,7 +147,7 @@ namespace TeaRoomMVVM.DataAccess
 
                     foreach (var team in catalog)
                     {
-                        var tea = TeaModel.CreateTea((decimal)team.SortIMenTID, (decimal)team.TeaID, team.Name, team.TYP, team.ZEmE,
+                        var tea = TeaModel.CreateTea((decimal)team.SortimentID, (decimal)team.TeaID, team.Name, team.TYP, team.Zeme,
                             team.FullDescription, TeaModel.ImageConvert(team.Image),
                             team.Cost.GetValueOrDefault());
 
@@ -171,7 +171,7 @@ namespace TeaRoomMVVM.DataAccess
                 try
                 {
                     IList<string> types = new List<string>();
-                    var typesOfCaja = from t in ctx.TYPcAJE select t;
+                    var typesOfCaja = from t in ctx.TypCaje select t;
                     foreach (var typ in typesOfCaja)
                     {
                         types.Add(typ.TYP);
@@ -192,10 +192,10 @@ namespace TeaRoomMVVM.DataAccess
                 try
                 {
                     IList<string> countires = new List<string>();
-                    var countiresOfCaja = from t in ctx.ZEmEPuVOdU select t;
+                    var countiresOfCaja = from t in ctx.ZemePuvodu select t;
                     foreach (var country in countiresOfCaja)
                     {
-                        countires.Add(country.ZEmE);
+                        countires.Add(country.Zeme);
                     }
                     return countires;
                 }
@@ -221,7 +221,7 @@ namespace TeaRoomMVVM.DataAccess
                         {
                             Name = tea.Name,
                             TYP = tea.Type,
-                            ZEmE = tea.Country,
+                            Zeme = tea.Country,
                             FullDescription = tea.Description,
                             Image = image
                         };
@@ -237,13 +237,13 @@ namespace TeaRoomMVVM.DataAccess
                             Cost = tea.Cost,
                             TeaID = insertTea.TeaID
                         };
-                    ctx.SortIMenT.InsertOnSubmit(insertSortiment);
+                    ctx.Sortiment.InsertOnSubmit(insertSortiment);
                     ctx.SubmitChanges();
 
                     // The model is rebuilt from the stored entities so it carries the ids the
                     // database generated.
-                    var insertedTea = TeaModel.CreateTea((decimal)insertSortiment.SortIMenTID,
-                        (decimal)insertTea.TeaID, insertSortiment.Name, insertTea.TYP, insertTea.ZEmE,
+                    var insertedTea = TeaModel.CreateTea((decimal)insertSortiment.SortimentID,
+                        (decimal)insertTea.TeaID, insertSortiment.Name, insertTea.TYP, insertTea.Zeme,
                         insertTea.FullDescription, TeaModel.ImageConvert(insertTea.Image),
                         insertSortiment.Cost.GetValueOrDefault());
 
@@ -316,7 +316,7 @@ namespace TeaRoomMVVM.DataAccess
                 {
                     // Sortiment rows are queued before the tea row, since they reference it by
                     // TeaID.
-                    ctx.SortIMenT.DeleteAllOnSubmit(ctx.SortIMenT.Where(s => s.SortIMenTID == tea.IdSortiment));
+                    ctx.Sortiment.DeleteAllOnSubmit(ctx.Sortiment.Where(s => s.SortimentID == tea.IdSortiment));
                     ctx.Tea.DeleteAllOnSubmit(ctx.Tea.Where(t => t.TeaID == tea.IdTea));
                     ctx.SubmitChanges();
 

@@ -19,13 +19,13 @@ namespace TeaRoomMVVM.DataAccess
 		
 		private System.Nullable<decimal> _cost;
 		
-		private string _jedNotKaMNoZsTvI;
+		private string _jednotkaMnozstvi;
 		
-		private System.Nullable<decimal> _mnOZsTvI;
+		private System.Nullable<decimal> _mnozstvi;
 		
 		private string _name;
 		
-		private decimal _sortImEnTid;
+		private decimal _sortimentID;
 		
 		private System.Nullable<decimal> _teaID;
 
@@ -78,38 +78,38 @@ namespace TeaRoomMVVM.DataAccess
 			}
 		}
 
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_jedNotKaMNoZsTvI", Name="JEDNOTKA_MNOZSTVI", DbType="VARCHAR2")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_jednotkaMnozstvi", Name="JEDNOTKA_MNOZSTVI", DbType="VARCHAR2")]
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-		public string JedNotKAmNoZsTvI
+		public string JednotkaMnozstvi
 		{
 			get
 			{
-				return this._jedNotKaMNoZsTvI;
+				return this._jednotkaMnozstvi;
 			}
 			set
 			{
-				if ((this._jedNotKaMNoZsTvI != value))
+				if ((this._jednotkaMnozstvi != value))
 				{
-					this._jedNotKaMNoZsTvI = value;
-					this.OnPropertyChanged("JedNotKAmNoZsTvI");
+					this._jednotkaMnozstvi = value;
+					this.OnPropertyChanged("JednotkaMnozstvi");
 				}
 			}
 		}
 
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_mnOZsTvI", Name = "MNOZSTVI", DbType = "NUMBER")]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_mnozstvi", Name = "MNOZSTVI", DbType = "NUMBER")]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        public System.Nullable<decimal> MNoZsTvI
+        public System.Nullable<decimal> Mnozstvi
         {
             get
             {
-                return this._mnOZsTvI;
+                return this._mnozstvi;
             }
             set
             {
-                if ((this._mnOZsTvI != value))
+                if ((this._mnozstvi != value))
                 {
-                    this._mnOZsTvI = value;
-                    this.OnPropertyChanged("MNoZsTvI");
+                    this._mnozstvi = value;
+                    this.OnPropertyChanged("Mnozstvi");
                 }
             }
         }
@@ -132,20 +132,20 @@ namespace TeaRoomMVVM.DataAccess
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_sortImEnTid", Name="SORTIMENT_ID", DbType="NUMBER", IsPrimaryKey=true, IsDbGenerated=true, CanBeNull=false, Expression="SEQ_SORTIMENT_PK.nextval")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_sortimentID", Name="SORTIMENT_ID", DbType="NUMBER", IsPrimaryKey=true, IsDbGenerated=true, CanBeNull=false, Expression="SEQ_SORTIMENT_PK.nextval")]
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-		public decimal SortIMenTID
+		public decimal SortimentID
 		{
 			get
 			{
-				return this._sortImEnTid;
+				return this._sortimentID;
 			}
 			set
 			{
-				if ((this._sortImEnTid != value))
+				if ((this._sortimentID != value))
 				{
-					this._sortImEnTid = value;
-					this.OnPropertyChanged("SortIMenTID");
+					this._sortimentID = value;
+					this.OnPropertyChanged("SortimentID");
 				}
 			}
 		}
@@ -183,7 +183,7 @@ namespace TeaRoomMVVM.DataAccess
 		}
 		
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_orders", OtherKey="SortIMenTID", Name="SORTIMENT_ORDERS")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_orders", OtherKey="SortimentID", Name="SORTIMENT_ORDERS")]
 		public EntitySet<Orders> Orders
 		{
 			get
@@ -212,12 +212,12 @@ namespace TeaRoomMVVM.DataAccess
 					{
 						Category previousCategory = this._category.Entity;
 						this._category.Entity = null;
-						previousCategory.SortIMenT.Remove(this);
+						previousCategory.Sortiment.Remove(this);
 					}
 					this._category.Entity = value;
 					if ((value != null))
 					{
-						value.SortIMenT.Add(this);
+						value.Sortiment.Add(this);
 						this._categoryID = value.CategoryID;
 					}
 					else
@@ -242,14 +242,14 @@ namespace TeaRoomMVVM.DataAccess
 				{
 					if ((this._tea.Entity != null))
 					{
-						Tea previousTEA = this._tea.Entity;
+						Tea previousTea = this._tea.Entity;
 						this._tea.Entity = null;
-						previousTEA.SortIMenT.Remove(this);
+						previousTea.Sortiment.Remove(this);
 					}
 					this._tea.Entity = value;
 					if ((value != null))
 					{
-						value.SortIMenT.Add(this);
+						value.Sortiment.Add(this);
 						this._teaID = value.TeaID;
 					}
 					else
@@ -262,12 +262,12 @@ namespace TeaRoomMVVM.DataAccess
 		
 		private void Orders_Attach(Orders entity)
 		{
-			entity.SortIMenT = this;
+			entity.Sortiment = this;
 		}
 		
 		private void Orders_Detach(Orders entity)
 		{
-			entity.SortIMenT = null;
+			entity.Sortiment = null;
 		}
 	}
 	
@@ -498,7 +498,7 @@ namespace TeaRoomMVVM.DataAccess
 		
 		private string _typ;
 		
-		private string _zeME;
+		private string _zeme;
 
         #region INotifyPropertyChanged
 
@@ -595,7 +595,7 @@ namespace TeaRoomMVVM.DataAccess
 			{
 				if ((this._typ != value))
 				{
-					if (this._typCAje.HasLoadedOrAssignedValue)
+					if (this._typCaje.HasLoadedOrAssignedValue)
 					{
 						throw new global::System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
@@ -606,70 +606,70 @@ namespace TeaRoomMVVM.DataAccess
 		}
 
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_zeME", Name="ZEME", DbType="VARCHAR2", CanBeNull=false)]
-		public string ZEmE
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_zeme", Name="ZEME", DbType="VARCHAR2", CanBeNull=false)]
+		public string Zeme
 		{
 			get
 			{
-				return this._zeME;
+				return this._zeme;
 			}
 			set
 			{
-				if ((this._zeME != value))
+				if ((this._zeme != value))
 				{
-					this._zeME = value;
-					this.OnPropertyChanged("ZEmE");
+					this._zeme = value;
+					this.OnPropertyChanged("Zeme");
 				}
 			}
 		}
 		
-		private EntitySet<Sortiment> _sortImEnT;
+		private EntitySet<Sortiment> _sortiment;
 		
-		private EntityRef<TypCaje> _typCAje;
+		private EntityRef<TypCaje> _typCaje;
 		
-		private EntityRef<ZemePuvodu> _zeMEpUVoDU;
+		private EntityRef<ZemePuvodu> _zemePuvodu;
 		
 		public Tea()
 		{
-			this._sortImEnT = new EntitySet<Sortiment>(new Action<Sortiment>(this.SortIMenT_Attach), new Action<Sortiment>(this.SortIMenT_Detach));
+			this._sortiment = new EntitySet<Sortiment>(new Action<Sortiment>(this.Sortiment_Attach), new Action<Sortiment>(this.Sortiment_Detach));
 
-			this._typCAje = default(EntityRef<TypCaje>);
-			this._zeMEpUVoDU = default(EntityRef<ZemePuvodu>);
+			this._typCaje = default(EntityRef<TypCaje>);
+			this._zemePuvodu = default(EntityRef<ZemePuvodu>);
 		}
 
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_sortImEnT", OtherKey="TeaID", Name="RELATIONSHIP10")]
-		public EntitySet<Sortiment> SortIMenT
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_sortiment", OtherKey="TeaID", Name="RELATIONSHIP10")]
+		public EntitySet<Sortiment> Sortiment
 		{
 			get
 			{
-				return this._sortImEnT;
+				return this._sortiment;
 			}
 			set
 			{
-				this._sortImEnT = value;
+				this._sortiment = value;
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_typCAje", ThisKey="TYP", Name="TYP_CAJE_TEA", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_typCaje", ThisKey="TYP", Name="TYP_CAJE_TEA", IsForeignKey=true)]
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-		public TypCaje TYPcAJE
+		public TypCaje TypCaje
 		{
 			get
 			{
-				return this._typCAje.Entity;
+				return this._typCaje.Entity;
 			}
 			set
 			{
-				if ((this._typCAje.Entity != value))
+				if ((this._typCaje.Entity != value))
 				{
-					if ((this._typCAje.Entity != null))
+					if ((this._typCaje.Entity != null))
 					{
-						TypCaje previousTYPCAJE = this._typCAje.Entity;
-						this._typCAje.Entity = null;
-						previousTYPCAJE.Tea.Remove(this);
+						TypCaje previousTypCaje = this._typCaje.Entity;
+						this._typCaje.Entity = null;
+						previousTypCaje.Tea.Remove(this);
 					}
-					this._typCAje.Entity = value;
+					this._typCaje.Entity = value;
 					if ((value != null))
 					{
 						value.Tea.Add(this);
@@ -683,44 +683,44 @@ namespace TeaRoomMVVM.DataAccess
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_zeMEpUVoDU", ThisKey="ZEmE", Name="ZEME_PUVODU_TEA", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_zemePuvodu", ThisKey="Zeme", Name="ZEME_PUVODU_TEA", IsForeignKey=true)]
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-		public ZemePuvodu ZEmEPuVOdU
+		public ZemePuvodu ZemePuvodu
 		{
 			get
 			{
-				return this._zeMEpUVoDU.Entity;
+				return this._zemePuvodu.Entity;
 			}
 			set
 			{
-				if ((this._zeMEpUVoDU.Entity != value))
+				if ((this._zemePuvodu.Entity != value))
 				{
-					if ((this._zeMEpUVoDU.Entity != null))
+					if ((this._zemePuvodu.Entity != null))
 					{
-						ZemePuvodu previousZEMEPUVODU = this._zeMEpUVoDU.Entity;
-						this._zeMEpUVoDU.Entity = null;
-						previousZEMEPUVODU.Tea.Remove(this);
+						ZemePuvodu previousZemePuvodu = this._zemePuvodu.Entity;
+						this._zemePuvodu.Entity = null;
+						previousZemePuvodu.Tea.Remove(this);
 					}
-					this._zeMEpUVoDU.Entity = value;
+					this._zemePuvodu.Entity = value;
 					if ((value != null))
 					{
 						value.Tea.Add(this);
-						this._zeME = value.ZEmE;
+						this._zeme = value.Zeme;
 					}
 					else
 					{
-						this._zeME = default(string);
+						this._zeme = default(string);
 					}
 				}
 			}
 		}
 		
-		private void SortIMenT_Attach(Sortiment entity)
+		private void Sortiment_Attach(Sortiment entity)
 		{
 			entity.Tea = this;
 		}
 		
-		private void SortIMenT_Detach(Sortiment entity)
+		private void Sortiment_Detach(Sortiment entity)
 		{
 			entity.Tea = null;
 		}
@@ -785,12 +785,12 @@ namespace TeaRoomMVVM.DataAccess
 		
 		private void Tea_Attach(Tea entity)
 		{
-			entity.TYPcAJE = this;
+			entity.TypCaje = this;
 		}
 		
 		private void Tea_Detach(Tea entity)
 		{
-			entity.TYPcAJE = null;
+			entity.TypCaje = null;
 		}
 	}
 	
@@ -800,7 +800,7 @@ namespace TeaRoomMVVM.DataAccess
 		
 		private string _firstName;
 		
-		private string _heSlO;
+		private string _heslo;
 		
 		private string _login;
 		
@@ -839,20 +839,20 @@ namespace TeaRoomMVVM.DataAccess
 			}
 		}
 
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_heSlO", Name="HESLO", DbType="VARCHAR2")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_heslo", Name="HESLO", DbType="VARCHAR2")]
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-		public string HeSlO
+		public string Heslo
 		{
 			get
 			{
-				return this._heSlO;
+				return this._heslo;
 			}
 			set
 			{
-				if ((this._heSlO != value))
+				if ((this._heslo != value))
 				{
-					this._heSlO = value;
-					this.OnPropertyChanged("HeSlO");
+					this._heslo = value;
+					this.OnPropertyChanged("Heslo");
 				}
 			}
 		}

@@ -77,7 +77,7 @@ namespace TeaRoomMVVM.DataAccess
 			}
 		}
 		
-		public Table<Sortiment> SortIMenT
+		public Table<Sortiment> Sortiment
 		{
 			get
 			{
@@ -109,7 +109,7 @@ namespace TeaRoomMVVM.DataAccess
 			}
 		}
 		
-		public Table<TypCaje> TYPcAJE
+		public Table<TypCaje> TypCaje
 		{
 			get
 			{
@@ -125,7 +125,7 @@ namespace TeaRoomMVVM.DataAccess
 			}
 		}
 		
-		public Table<ZemePuvodu> ZEmEPuVOdU
+		public Table<ZemePuvodu> ZemePuvodu
 		{
 			get
 			{
@@ -134,7 +134,7 @@ namespace TeaRoomMVVM.DataAccess
 		}
 		
 		[Function(Name="TEAROOM.CUSTOM_AUTH", IsComposable=true)]
-		public void CustomAUtH([Parameter(Name="pUserName", DbType="VARCHAR2")] string pUserName, [Parameter(Name="pPassword", DbType="VARCHAR2")] string pPassword)
+		public void CustomAuth([Parameter(Name="pUserName", DbType="VARCHAR2")] string pUserName, [Parameter(Name="pPassword", DbType="VARCHAR2")] string pPassword)
 		{
 			// The call's result is discarded, so a caller gets nothing back from this method
 			// itself.

@@ -11,14 +11,14 @@ namespace TeaRoomMVVM.DataAccess
 {
 	/// <summary>
 	/// Maps the origin-country table. The country name itself is the primary key, and teas refer to
-	/// it through their ZEmE value.
+	/// it through their Zeme value.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="TEAROOM.ZEME_PUVODU")]
     public class ZemePuvodu : INotifyPropertyChanged
     {
         
 
-    	private string _zeME;
+    	private string _zeme;
     	
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -30,21 +30,21 @@ namespace TeaRoomMVVM.DataAccess
         }
     	
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_zeME", Name="ZEME", DbType="VARCHAR2", IsPrimaryKey=true, CanBeNull=false)]
-		public string ZEmE
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_zeme", Name="ZEME", DbType="VARCHAR2", IsPrimaryKey=true, CanBeNull=false)]
+		public string Zeme
 		{
 			get
 			{
-				return this._zeME;
+				return this._zeme;
 			}
 			set
 			{
 				// Notify only on a real change, so assigning the same value again does not raise
 				// PropertyChanged.
-				if ((this._zeME != value))
+				if ((this._zeme != value))
 				{
-				    this._zeME = value;
-                    this.OnPropertyChanged("ZEmE");
+				    this._zeme = value;
+                    this.OnPropertyChanged("Zeme");
 				}
 			}
 		}
@@ -52,7 +52,7 @@ namespace TeaRoomMVVM.DataAccess
 		private DbLinq.Data.Linq.EntitySet<Tea> _tea;
 		
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_tea", OtherKey="ZEmE", Name="ZEME_PUVODU_TEA")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_tea", OtherKey="Zeme", Name="ZEME_PUVODU_TEA")]
 		public DbLinq.Data.Linq.EntitySet<Tea> Tea
 		{
 			get
@@ -71,19 +71,19 @@ namespace TeaRoomMVVM.DataAccess
     	/// </summary>
     	private void Tea_Attach(Tea entity)
 		{
-			entity.ZEmEPuVOdU = this;
+			entity.ZemePuvodu = this;
 		}
 		
 		private void Tea_Detach(Tea entity)
 		{
-			entity.ZEmEPuVOdU = null;
+			entity.ZemePuvodu = null;
 		}
     
     #region Child Collections
         public ZemePuvodu()
 		{
 			// The callbacks are wired here so every tea added to or removed from Tea has its
-			// ZEmEPuVOdU updated.
+			// ZemePuvodu updated.
 			this._tea = new DbLinq.Data.Linq.EntitySet<Tea>(new Action<Tea>(this.Tea_Attach), new Action<Tea>(this.Tea_Detach));
 		}
     #endregion
