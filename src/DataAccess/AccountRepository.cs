@@ -123,7 +123,7 @@ namespace TeaRoomMVVM.DataAccess
                     var orders = context.Orders.Where(o => o.AccountID == account_id);
                     foreach (var order in orders)
                     {
-                        list.Add(OrderModel.CreateOrder((decimal)order.AccountID, (decimal)order.SortimentID, (decimal)order.Cost, (decimal)order.Count));
+                        list.Add(OrderModel.CreateOrder(order.AccountID, order.SortimentID, order.Cost, order.Count));
                   }
                     return list;
                 }
@@ -158,7 +158,7 @@ namespace TeaRoomMVVM.DataAccess
                     context.Orders.InsertOnSubmit(order);
                     context.SubmitChanges();
 
-                    OrderAdded?.Invoke(this,new OrderTeaChangedEventArgs(OrderTeaModel.CreateOrder((decimal)order.AccountID, (decimal)order.SortimentID, (decimal)order.Cost, (decimal)order.Count, currentSortiment.Name)));
+                    OrderAdded?.Invoke(this,new OrderTeaChangedEventArgs(OrderTeaModel.CreateOrder(order.AccountID, order.SortimentID, order.Cost, order.Count, currentSortiment.Name)));
 
                     
                     

@@ -283,8 +283,8 @@ namespace TeaRoomMVVM.DataAccess
 			// reference in step.
 			this._orders = new EntitySet<Orders>(new Action<Orders>(this.Orders_Attach), new Action<Orders>(this.Orders_Detach));
 			// Starts with no table or user loaded.
-			this._tables = Activator.CreateInstance<EntityRef<Tables>>();
-			this._users = Activator.CreateInstance<EntityRef<Users>>();
+			this._tables = default(EntityRef<Tables>);
+			this._users = default(EntityRef<Users>);
 		}
     }
 }

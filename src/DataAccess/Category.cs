@@ -228,7 +228,7 @@ namespace TeaRoomMVVM.DataAccess
 			// references in step.
 			this._sortiment = new EntitySet<Sortiment>(new Action<Sortiment>(this.Sortiment_Attach), new Action<Sortiment>(this.Sortiment_Detach));
 			this._categoryIDCategory = new EntitySet<Category>(new Action<Category>(this.CategoryIDCategory_Attach), new Action<Category>(this.CategoryIDCategory_Detach));
-			this._parentCategoryIDCategory = Activator.CreateInstance<EntityRef<Category>>();
+			this._parentCategoryIDCategory = default(EntityRef<Category>);
 		}
     }
 }

@@ -223,8 +223,8 @@ namespace TeaRoomMVVM.DataAccess
 		/// </summary>
 		public Orders()
 		{
-			this._accounts = Activator.CreateInstance<EntityRef<Accounts>>();
-			this._sortiment = Activator.CreateInstance<EntityRef<Sortiment>>();
+			this._accounts = default(EntityRef<Accounts>);
+			this._sortiment = default(EntityRef<Sortiment>);
 		}
     }
 }

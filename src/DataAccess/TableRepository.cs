@@ -17,7 +17,6 @@ namespace TeaRoomMVVM.DataAccess
 
         public TableRepository()
         {
-            _tables = new List<TableModel>();
             _tables = loadTables();
         }
 

@@ -57,7 +57,7 @@ namespace TeaRoomMVVM.DataAccess
 
 	                // A null cost becomes zero in the model.
 	                return team != null
-	                    ? TeaModel.CreateTea((decimal) team.SortimentID, (decimal) team.TeaID, team.Name, team.TYP, team.Zeme,
+	                    ? TeaModel.CreateTea(team.SortimentID, team.TeaID, team.Name, team.TYP, team.Zeme,
 	                        team.FullDescription, TeaModel.ImageConvert(team.Image),
 	                        team.Cost.GetValueOrDefault())
 	                    : null;
@@ -147,7 +147,7 @@ namespace TeaRoomMVVM.DataAccess
 
                     foreach (var team in catalog)
                     {
-                        var tea = TeaModel.CreateTea((decimal)team.SortimentID, (decimal)team.TeaID, team.Name, team.TYP, team.Zeme,
+                        var tea = TeaModel.CreateTea(team.SortimentID, team.TeaID, team.Name, team.TYP, team.Zeme,
                             team.FullDescription, TeaModel.ImageConvert(team.Image),
                             team.Cost.GetValueOrDefault());
 
@@ -242,8 +242,8 @@ namespace TeaRoomMVVM.DataAccess
 
                     // The model is rebuilt from the stored entities so it carries the ids the
                     // database generated.
-                    var insertedTea = TeaModel.CreateTea((decimal)insertSortiment.SortimentID,
-                        (decimal)insertTea.TeaID, insertSortiment.Name, insertTea.TYP, insertTea.Zeme,
+                    var insertedTea = TeaModel.CreateTea(insertSortiment.SortimentID,
+                        insertTea.TeaID, insertSortiment.Name, insertTea.TYP, insertTea.Zeme,
                         insertTea.FullDescription, TeaModel.ImageConvert(insertTea.Image),
                         insertSortiment.Cost.GetValueOrDefault());
 

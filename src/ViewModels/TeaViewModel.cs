@@ -127,7 +127,7 @@ namespace TeaRoomMVVM.ViewModels
                 decimal result;
 
                 if (Decimal.TryParse(value, out result))
-                    _tea.Cost = Decimal.Parse(value);
+                    _tea.Cost = result;
                 // An empty box sets the cost to 0, and a cost of 0 blocks ordering through
                 // CanOrder.
                 if (value == String.Empty)
