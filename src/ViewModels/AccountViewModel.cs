@@ -302,7 +302,7 @@ namespace TeaRoomMVVM.ViewModels
         /// Nastaví stůl načtený ze Zprostředkovatele
         /// </summary>
         /// <param name="selectedTable"></param>
-        [MediatorMessageSink("SelectedTableModel", ParameterType = typeof(TableModel))]
+        [MediatorMessageSink(MediatorMessages.SelectedTableModel, ParameterType = typeof(TableModel))]
         public void SetSelectedTableModel(TableModel selectedTable)
         {
             _currentTable = selectedTable;
@@ -313,7 +313,7 @@ namespace TeaRoomMVVM.ViewModels
         /// Otevře se pokud je objednán nějký sortiment nebo se pokusí o přidání sortimentu k účtu
         /// </summary>
         /// <param name="orderedTea"></param>
-        [MediatorMessageSink("OrderedTeaModel", ParameterType = typeof(TeaModel))]
+        [MediatorMessageSink(MediatorMessages.OrderedTeaModel, ParameterType = typeof(TeaModel))]
         public void OnAddOrder(TeaModel orderedTea)
         {
             // An empty message is never shown: each branch either assigns one or returns before
@@ -355,7 +355,7 @@ namespace TeaRoomMVVM.ViewModels
         public void OnAccountToHistory(AccountModel account)
         {
             // Picked up by HistoryViewModel.AddToHistoryView through the "ClosedAccountModel" key.
-            Mediator.NotifyColleagues<AccountModel>("ClosedAccountModel", account);
+            Mediator.NotifyColleagues<AccountModel>(MediatorMessages.ClosedAccountModel, account);
         }
 
         /// <summary>
@@ -366,7 +366,7 @@ namespace TeaRoomMVVM.ViewModels
         {
             // Picked up by AllTablesViewModel.UpdateStatusTableModel through the
             // "StatusChangedTableModel" key.
-            Mediator.NotifyColleagues<TableStatus>("StatusChangedTableModel", status);
+            Mediator.NotifyColleagues<TableStatus>(MediatorMessages.StatusChangedTableModel, status);
         }
 
         #endregion

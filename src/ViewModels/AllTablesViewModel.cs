@@ -84,7 +84,7 @@ namespace TeaRoomMVVM.ViewModels
         /// Aktualizuje stav stolu
         /// </summary>
         /// <param name="status"></param>
-        [MediatorMessageSink("StatusChangedTableModel", ParameterType = typeof(TableStatus))]
+        [MediatorMessageSink(MediatorMessages.StatusChangedTableModel, ParameterType = typeof(TableStatus))]
         public void UpdateStatusTableModel(TableStatus status)
         {
             // SelectedTable is set by the tables view; with no table selected there is nothing to

@@ -60,7 +60,7 @@ namespace TeaRoomMVVM.ViewModels
         /// Přidá uzavřený účet do zobrazení historie objednávek
         /// </summary>
         /// <param name="closedAccount"></param>
-        [MediatorMessageSink("ClosedAccountModel", ParameterType = typeof(AccountModel))]
+        [MediatorMessageSink(MediatorMessages.ClosedAccountModel, ParameterType = typeof(AccountModel))]
         public void AddToHistoryView(AccountModel closedAccount)
         {
             // Rows for the closed account come from the repository; after each one the collection

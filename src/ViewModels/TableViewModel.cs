@@ -113,7 +113,7 @@ namespace TeaRoomMVVM.ViewModels
         /// </summary>
          public void OnTableIsSelected()
         {
-            Mediator.NotifyColleagues<TableModel>("SelectedTableModel", _table);
+            Mediator.NotifyColleagues<TableModel>(MediatorMessages.SelectedTableModel, _table);
         }
 
         #endregion
