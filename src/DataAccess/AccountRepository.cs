@@ -36,7 +36,7 @@ namespace TeaRoomMVVM.DataAccess
                         context.Accounts.InsertOnSubmit(account);
                 
                         context.SubmitChanges();
-                        return AccountModel.CreateTable(account.AccountID, account.TableID.GetValueOrDefault(), account.UserID, account.DateOpen, account.DateClose.GetValueOrDefault());
+                        return AccountModel.CreateAccount(account.AccountID, account.TableID.GetValueOrDefault(), account.UserID, account.DateOpen, account.DateClose.GetValueOrDefault());
                     }
                     else
                     {
@@ -65,7 +65,7 @@ namespace TeaRoomMVVM.DataAccess
                     if (account == null)
                         return null;
                    
-                    return AccountModel.CreateTable(account.AccountID, account.TableID.GetValueOrDefault(), account.UserID, account.DateOpen, account.DateClose.GetValueOrDefault());
+                    return AccountModel.CreateAccount(account.AccountID, account.TableID.GetValueOrDefault(), account.UserID, account.DateOpen, account.DateClose.GetValueOrDefault());
                 }
                 catch (OracleException ex)
                 {
@@ -249,7 +249,7 @@ namespace TeaRoomMVVM.DataAccess
                                   join s in context.Sortiment on o.SortimentID equals s.SortimentID
                                   join u in context.Users on a.UserID equals u.UserID
                                   orderby a.DateClose descending
-                                  select HistoryModel.CreateTable(a.DateClose.Value, s.Name, o.Cost, o.Count, u.Login);
+                                  select HistoryModel.CreateHistory(a.DateClose.Value, s.Name, o.Cost, o.Count, u.Login);
                     return history.ToList();
                 }
                 catch (OracleException ex)
@@ -273,7 +273,7 @@ namespace TeaRoomMVVM.DataAccess
                     var user = context.Users.Where(u => u.Login == login && u.Heslo == password).FirstOrDefault();
                     if (user != null)
                     {
-                        return UserModel.CreateTable(user.UserID, user.FirstName, user.Surname, user.Login, user.Role);
+                        return UserModel.CreateUser(user.UserID, user.FirstName, user.Surname, user.Login, user.Role);
                     }
                     return null;
                 }

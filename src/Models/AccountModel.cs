@@ -22,12 +22,12 @@ namespace TeaRoomMVVM.Models
         /// Returns an empty account. Its ids are zero and both dates are DateTime.MinValue until
         /// they are set.
         /// </summary>
-        public static AccountModel CreateNewTable()
+        public static AccountModel CreateNewAccount()
         {
             return new AccountModel();
         }
 
-        public static AccountModel CreateTable(decimal id, decimal idTable, decimal idUser, DateTime dateOpen, DateTime dateClosed)
+        public static AccountModel CreateAccount(decimal id, decimal idTable, decimal idUser, DateTime dateOpen, DateTime dateClosed)
         {
             return new AccountModel
             {

@@ -21,12 +21,12 @@ namespace TeaRoomMVVM.Models
         /// <summary>
         /// All fields start at their defaults: null strings, zero amounts and DateTime.MinValue.
         /// </summary>
-        public static HistoryModel CreateNewTable()
+        public static HistoryModel CreateNewHistory()
         {
             return new HistoryModel();
         }
 
-        public static HistoryModel CreateTable(DateTime date, string name, decimal cost, decimal quantity, string username )
+        public static HistoryModel CreateHistory(DateTime date, string name, decimal cost, decimal quantity, string username )
         {
             return new HistoryModel
             {

@@ -19,7 +19,7 @@ namespace TeaRoomMVVM.Models
         /// <summary>
         /// Returns an order whose amounts are all zero.
         /// </summary>
-        public static OrderModel CreateNewTable()
+        public static OrderModel CreateNewOrder()
         {
             return new OrderModel();
         }

@@ -7,7 +7,7 @@ namespace TeaRoomMVVM.Models
         #region Properties
 
         /// <summary>
-        /// Only CreateTable sets Id.
+        /// Only CreateUser sets Id.
         /// </summary>
         public decimal Id { get; private set; }
         public string Firstname { get; set; }
@@ -17,9 +17,9 @@ namespace TeaRoomMVVM.Models
 
         #endregion
 
-        public static UserModel CreateNewTable() { return new UserModel(); }
+        public static UserModel CreateNewUser() { return new UserModel(); }
 
-        public static UserModel CreateTable(decimal id, string firstname, string lastname, string username, string role)
+        public static UserModel CreateUser(decimal id, string firstname, string lastname, string username, string role)
         {
             return new UserModel
             {
