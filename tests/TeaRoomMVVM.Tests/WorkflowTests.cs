@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TeaRoomMVVM.Tests
 {
-    public class JobTests
+    public class WorkflowTests
     {
         private readonly AccountRepository _accounts = new AccountRepository();
 
