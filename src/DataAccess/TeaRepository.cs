@@ -40,7 +40,7 @@ namespace TeaRoomMVVM.DataAccess
 	        {
 	            try
 	            {
-	                var team = (from s in ctx.Sortiment
+	                var teaRow = (from s in ctx.Sortiment
 	                    join t in ctx.Tea on s.TeaID equals t.TeaID
 	                    where s.TeaID == tea_id
 	                    select new
@@ -56,10 +56,10 @@ namespace TeaRoomMVVM.DataAccess
 	                    }).FirstOrDefault();
 
 	                // A null cost becomes zero in the model.
-	                return team != null
-	                    ? TeaModel.CreateTea(team.SortimentID, team.TeaID, team.Name, team.TYP, team.Zeme,
-	                        team.FullDescription, TeaModel.ImageConvert(team.Image),
-	                        team.Cost.GetValueOrDefault())
+	                return teaRow != null
+	                    ? TeaModel.CreateTea(teaRow.SortimentID, teaRow.TeaID, teaRow.Name, teaRow.TYP, teaRow.Zeme,
+	                        teaRow.FullDescription, TeaModel.ImageConvert(teaRow.Image),
+	                        teaRow.Cost.GetValueOrDefault())
 	                    : null;
 	            }
 	            catch (OracleException e)
@@ -145,11 +145,11 @@ namespace TeaRoomMVVM.DataAccess
                             s.Cost,
                         };
 
-                    foreach (var team in catalog)
+                    foreach (var teaRow in catalog)
                     {
-                        var tea = TeaModel.CreateTea(team.SortimentID, team.TeaID, team.Name, team.TYP, team.Zeme,
-                            team.FullDescription, TeaModel.ImageConvert(team.Image),
-                            team.Cost.GetValueOrDefault());
+                        var tea = TeaModel.CreateTea(teaRow.SortimentID, teaRow.TeaID, teaRow.Name, teaRow.TYP, teaRow.Zeme,
+                            teaRow.FullDescription, TeaModel.ImageConvert(teaRow.Image),
+                            teaRow.Cost.GetValueOrDefault());
 
                         teas.Add(tea);
                     }
